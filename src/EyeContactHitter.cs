@@ -10,6 +10,10 @@ namespace HotelScripts
         public bool giveFearLevel = true;
         public float viewAngle = 45f;
         public int maxRange = 30;
+        public Transform obj;
+        public AudioSource hitSoundEffect;
+
+        private float nextHit;
 
         private void Update()
         {

@@ -8,6 +8,7 @@ namespace HotelScripts
         public float slowMultiplier = 2f;
 
         private bool isPlayerInside = false;
+        private Collider collider;
 
         void Start()
         {
