@@ -19,8 +19,7 @@ namespace HotelScripts
         {
             if (collider == null) return;
 
-            var gameNetwork = GameNetworkManager.Instance;
-            PlayerControllerB player = gameNetwork?.localPlayerController;
+            PlayerControllerB player = GameNetworkManager.Instance?.localPlayerController;
             if (player == null) return;
 
             // Axis-aligned bounds: a rotated collider acts as its enclosing box, and only the
@@ -59,8 +58,7 @@ namespace HotelScripts
             if (isPlayerInside)
             {
                 isPlayerInside = false;
-                var gameNetwork = GameNetworkManager.Instance;
-                PlayerControllerB player = gameNetwork?.localPlayerController;
+                PlayerControllerB player = GameNetworkManager.Instance?.localPlayerController;
                 if (player != null)
                     RemoveSlow(player);
             }
